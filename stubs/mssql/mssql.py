@@ -13,8 +13,9 @@ import sys
 admins = {}
 
 
-def packet(payload, kind=0x04):
-    return struct.pack(">BBHHBB", kind, 0x01, 8 + len(payload), 0, 1, 0) + payload
+def packet(payload):
+    """One tabular-result packet, the last of its message."""
+    return struct.pack(">BBHHBB", 0x04, 0x01, 8 + len(payload), 0, 1, 0) + payload
 
 
 def token(kind, body):
@@ -79,7 +80,7 @@ def answer_rpc(data):
 class Session(socketserver.BaseRequestHandler):
     def receive(self):
         """Reads one message, which may span several packets; the reset bit of a pooled reuse is ignored."""
-        kind, data = None, b""
+        data = b""
         while True:
             header = self.request.recv(8, socketserver.socket.MSG_WAITALL)
             if len(header) < 8:
