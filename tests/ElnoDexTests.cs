@@ -20,6 +20,9 @@ namespace Tests
 			log.logLine(CLog.logLevel.INFO, "b");
 			log.logLine(CLog.logLevel.ERROR, "c");
 			log.close();
+			CLog quiet = new CLog(folder, "quiet", CLog.logLevel.ERROR);
+			quiet.logLine(CLog.logLevel.INFO, "hidden");
+			quiet.close();
 
 			string[] lines = File.ReadAllLines(Path.Combine(folder, "test_" + DateTime.Now.ToString("yyyyMMdd") + ".log"));
 			Assert.Equal(2, lines.Length);

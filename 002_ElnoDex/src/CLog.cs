@@ -83,16 +83,20 @@ namespace ElnoDex
         {
             if (level < logMinLevel)
                 return;
+            // The lock is re-entrant, so the text and its line ending are written as one.
+            lock (_locker)
+            {
             logging(level, format, arg);
-            // Runs outside the lock, so another thread may write between the text and the line
-            // ending.
             log.WriteLine();
             logNewline = true;
+            }
         }
 
         public void close()
         {
-            log.Close();
+            // A logger whose lines were all below the minimum level never opened its file.
+            if (log != null)
+                log.Close();
             log = null;
         }
     }
