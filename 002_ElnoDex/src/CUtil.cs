@@ -65,8 +65,10 @@ namespace ElnoDex
 
             int file1byte;
             int file2byte;
-            FileStream fs1 = new FileStream(file1, FileMode.Open, FileAccess.Read, FileShare.Read);
-            FileStream fs2 = new FileStream(file2, FileMode.Open, FileAccess.Read, FileShare.Read);
+            // The using blocks close both streams when an open or a read throws.
+            using (FileStream fs1 = new FileStream(file1, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (FileStream fs2 = new FileStream(file2, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
 
             // A length mismatch skips the byte loop; equal lengths mean both streams end together.
             if (fs1.Length != fs2.Length)
@@ -88,6 +90,7 @@ namespace ElnoDex
             // equal to "file2byte" at this point only if the files are 
             // the same.
             return ((file1byte - file2byte) == 0);
+            }
         }
 
         /// <summary>
