@@ -55,7 +55,7 @@ namespace BeautyBeauty._06_CONFIG {
 
                     // Memory changes only after the procedure reports success, so a failure keeps
                     // the old percentage.
-                    BeautyBeauty._00_CLASS.PublicVars.TipPercentage = Convert.ToInt32(txtTipPercent.Text);
+                    PublicVars.TipPercentage = Convert.ToInt32(txtTipPercent.Text);
 
                    this.DialogResult = DialogResult.OK;
                 }
