@@ -109,7 +109,7 @@ namespace ElnoDex
             }
             catch (Exception ex)
             {
-                sresult = ex.Message.ToString();
+                sresult = ex.Message;
                 return -1;
             }
         }
@@ -120,7 +120,7 @@ namespace ElnoDex
             foreach (System.Diagnostics.Process p in proc)
             {
                 // Exact, case-sensitive name match without the ".exe" extension.
-                if (p.ProcessName.ToString().Equals(programName))
+                if (p.ProcessName.Equals(programName))
                 {
                     pCount++;
                 }
