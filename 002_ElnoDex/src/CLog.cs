@@ -10,6 +10,10 @@ namespace ElnoDex
     /// </summary>
     public class CLog
     {
+        /// <summary>
+        /// The parameterless constructor leaves the minimum level at DEBUG, so every level is
+        /// written.
+        /// </summary>
         public CLog()
         {
         }
@@ -23,10 +27,6 @@ namespace ElnoDex
         private bool logNewline = true;
         private String prevdate = "00000000";
 
-        /// <summary>
-        /// The parameterless constructor leaves the minimum level at DEBUG, so every level is
-        /// written.
-        /// </summary>
         public CLog(String path, String prefix, logLevel minlevel)
         {
             logFolder = path;
